@@ -4,6 +4,7 @@ using System;
 [Serializable]
 public partial class RotateEarth : MonoBehaviour
 {
+    public float speed;
     public RotateEarth()
     {
         speed = 1f;

@@ -4,6 +4,13 @@ using System;
 [Serializable]
 public partial class RotationAroundPlanet : MonoBehaviour
 {
+    public Transform target;
+    public float distance, xSpeed, ySpeed, smoothTime;
+    public int MouseWheelSensitivity, MouseZoomMin, MouseZoomMax, yMinLimit, yMaxLimit;
+    private float x, y, xSmooth, ySmooth, xVelocity, yVelocity;
+    private Vector3 posSmooth, posVelocity;
+    private Quaternion rotation;
+    private Vector3 position;
     public RotationAroundPlanet()
     {
         this.distance = 10f;
@@ -39,7 +46,7 @@ public partial class RotationAroundPlanet : MonoBehaviour
             this.transform.rotation = (Quaternion)rotation;
             this.transform.position = (Quaternion)rotation * new Vector3(0f, 0f, -distance) + posSmooth;
         }
-        if (Input.GetAxis("Mouse ScrollWheel") != 0f && !(distance < MouseZoomMin) && !(distance > MouseZoomMax)) {
+        if (Input.GetAxis("Mouse ScrollWheel") != 0f) {
             distance -= Input.GetAxis("Mouse ScrollWheel") * MouseWheelSensitivity;
             if (!(distance >= MouseZoomMin)) distance = MouseZoomMin;
             if (!(distance <= MouseZoomMax)) distance = MouseZoomMax;
