@@ -38,6 +38,7 @@ public partial class RotationAroundPlanet : MonoBehaviour
         if (target && Input.GetAxis("Fire2") != 0f) {
             x += Input.GetAxis("Mouse X") * this.xSpeed * 0.02f;
             y -= Input.GetAxis("Mouse Y") * this.ySpeed * 0.02f;
+            y = ClampAngle(this.y, this.yMinLimit, this.yMaxLimit);
             xSmooth = Mathf.SmoothDamp(this.xSmooth, this.x, ref xVelocity, this.smoothTime);
             ySmooth = Mathf.SmoothDamp(this.ySmooth, this.y, ref yVelocity, this.smoothTime);
             ySmooth = ClampAngle(this.ySmooth, this.yMinLimit, this.yMaxLimit);
