@@ -44,8 +44,8 @@ public partial class RotationAroundPlanet : MonoBehaviour
             ySmooth = ClampAngle(this.ySmooth, this.yMinLimit, this.yMaxLimit);
             rotation = Quaternion.Euler(ySmooth, this.xSmooth, 0f);
             posSmooth = target.position;
-            this.transform.rotation = (Quaternion)rotation;
-            this.transform.position = (Quaternion)rotation * new Vector3(0f, 0f, -distance) + posSmooth;
+            this.transform.rotation = rotation;
+            this.transform.position = rotation * new Vector3(0f, 0f, -distance) + posSmooth;
         }
         if (Input.GetAxis("Mouse ScrollWheel") != 0f) {
             distance -= Input.GetAxis("Mouse ScrollWheel") * MouseWheelSensitivity;
@@ -53,9 +53,9 @@ public partial class RotationAroundPlanet : MonoBehaviour
             if (!(distance <= MouseZoomMax)) distance = MouseZoomMax;
         }
         rotation = Quaternion.Slerp(this.transform.rotation, Quaternion.Euler(y, this.x, 0f), Time.deltaTime * 3f);
-        position = (Quaternion)rotation * new Vector3(0f, 0f, -distance) + target.position;
-        this.transform.rotation = (Quaternion)rotation;
-        this.transform.position = (Vector3)position;
+        position = rotation * new Vector3(0f, 0f, -distance) + target.position;
+        this.transform.rotation = rotation;
+        this.transform.position = position;
     }
     public static float ClampAngle(float angle, float min, float max)
     {
